@@ -16,9 +16,8 @@ public class glockpatr : MonoBehaviour
     /// </summary>
     public int ammo = 20;
     /// <summary>
-    /// Reserve rounds. reload() handles reserves from 1 to 120 only, so an empty reload with more
-    /// than 120 in reserve does nothing. The default of 120 is exactly the largest reserve it
-    /// handles.
+    /// Reserve rounds. reload() loads a full 20 from any reserve of 20 or more, so a reserve above
+    /// 120, such as after a glockMagaz pickup, reloads as well.
     /// </summary>
     public int magazine = 120;
 
@@ -258,9 +257,9 @@ public class glockpatr : MonoBehaviour
         }
     }
     /// <summary>
-    /// Empty reload. It acts only when ammo is exactly 0 and the reserve is between 1 and 120. A
-    /// reserve above 120 or of 0 matches no branch, so nothing changes and no delay is added. From
-    /// 20 up it loads a full 20 rounds; below 20 it loads the whole reserve. Each load adds 2.5 s
+    /// Empty reload. It acts only when ammo is exactly 0 and the reserve is 1 or more. A reserve of
+    /// 0 matches no branch, so nothing changes and no delay is added. From 20 up it loads a full 20
+    /// rounds; below 20 it loads the whole reserve. Each load adds 2.5 s
     /// to Time_Reload and enables reloady. Nothing in this method checks Time_Reload, so it can run
     /// while a delay is still counting down.
     /// </summary>
@@ -270,7 +269,7 @@ public class glockpatr : MonoBehaviour
         // leaves ammo above 0. For example, magazine 120 becomes 100 with ammo 20. The magazine ==
         // 100 branch further down then sees ammo 20 and is skipped. That is the only thing
         // stopping one call from loading several magazines.
-        if (ammo == 0 & magazine == 120)
+        if (ammo == 0 & magazine >= 120)
         {
             // Adds to Time_Reload rather than setting it, so any countdown residue carries over.
             // Firing stays blocked until the total is used up.
