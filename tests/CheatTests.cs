@@ -23,10 +23,11 @@ public class CheatTests : World
 
     string Type(string line)
     {
+        Text shown = answer;
         field.text = line;
         field.onEndEdit.Invoke(field.text);
         Engine.Frame(1f / 60);
-        return answer.text;
+        return shown.text;
     }
 
     [Fact]
@@ -51,5 +52,18 @@ public class CheatTests : World
         Assert.Equal("Ошибка.", Type("give  money 5"));
         Assert.Equal("Неизвестная команда.", Type("helpme"));
         Assert.Equal("Добавлено: 7", Type("  give money 7  "));
+    }
+
+    [Fact]
+    public void Cheat_system_loads_a_map_of_the_build_list_only()
+    {
+        Engine.AddScene("Level1", Console);
+        Console();
+        Text first = answer;
+        Assert.Equal("Такой карты нет или она указанна неверно.", Type("load map Nowhere"));
+        Assert.Same(first, answer);
+        Assert.Equal("Загрузка сцены: Level1", Type("load map Level1"));
+        Assert.True(first == null);
+        Assert.Equal("Запрос помощи по читам.", Type("help"));
     }
 }

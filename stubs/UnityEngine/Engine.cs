@@ -128,6 +128,9 @@ namespace UnityEngine
                 pendingScene = index;
         }
 
+        /// <summary>The project's quality levels, by name, in order.</summary>
+        public static void QualityLevels(params string[] names) => QualitySettings.names = names;
+
         // ---- objects ----
 
         internal static void Register(GameObject o) => objects.Add(o);
