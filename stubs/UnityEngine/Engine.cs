@@ -123,7 +123,7 @@ namespace UnityEngine
         internal static void LoadScene(int index, object asked = null)
         {
             if (index < 0 || index >= scenes.Count)
-                Debug.LogError("Сцена " + (asked ?? index) + " не в списке сборки.");
+                Debug.LogError("Scene '" + (asked ?? index) + "' is not in the build list.");
             else
                 pendingScene = index;
         }
