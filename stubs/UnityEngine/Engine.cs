@@ -255,18 +255,19 @@ namespace UnityEngine
             }
         }
 
-        static IEnumerable<MonoBehaviour> Behaviours() => Live<MonoBehaviour>().Where(b => b.enabled);
+        // Enabled and active are read at the call, since an earlier behaviour may have changed them.
+        static bool Runs(MonoBehaviour b) => !b.destroyed && b.enabled && b.gameObject.active;
 
         static void Starts()
         {
-            foreach (MonoBehaviour b in Behaviours())
-                if (!b.started) { b.started = true; Send(b, "Start"); }
+            foreach (MonoBehaviour b in Live<MonoBehaviour>())
+                if (!b.started && Runs(b)) { b.started = true; Send(b, "Start"); }
         }
 
         static void Broadcast(string message)
         {
-            foreach (MonoBehaviour b in Behaviours())
-                if (b.started && !b.destroyed && b.enabled && b.gameObject.active) Send(b, message);
+            foreach (MonoBehaviour b in Live<MonoBehaviour>())
+                if (b.started && Runs(b)) Send(b, message);
         }
 
         static void PhysicsStep()
