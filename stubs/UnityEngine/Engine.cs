@@ -136,7 +136,7 @@ namespace UnityEngine
         internal static void Register(GameObject o) => objects.Add(o);
 
         /// <summary>The live, active objects.</summary>
-        internal static IEnumerable<GameObject> Objects() => objects.Where(o => Object.Alive(o) && o.active).ToList();
+        internal static IEnumerable<GameObject> Objects() => objects.Where(o => Object.Alive(o) && o.active);
 
         internal static IEnumerable<T> Live<T>() where T : Component
             => Objects().SelectMany(o => o.components.OfType<T>().Where(c => !c.destroyed)).ToList();
