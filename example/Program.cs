@@ -8,10 +8,11 @@ using UnityEngine.UI;
 
 static class Program
 {
-    static InputField input;
-    static Text answer;
+    internal static InputField input;
+    internal static Text answer;
 
-    static void BuildLevel()
+    /// <summary>The level's cheat console, as the scene sets it up.</summary>
+    internal static void BuildLevel()
     {
         input = new GameObject("CheatsInput", typeof(CheatsSystemInput)).GetComponent<InputField>();
         answer = new GameObject("CheatsAnswer", typeof(CheatsSystemAnswer)).GetComponent<Text>();
@@ -25,6 +26,16 @@ static class Program
         });
     }
 
+    /// <summary>Types the line into the field, ends editing, runs a frame and gives the answer shown.</summary>
+    internal static string Type(string line)
+    {
+        Text shown = answer;
+        input.text = line;
+        input.onEndEdit.Invoke(input.text);
+        Engine.Frame(1f / 60);
+        return shown.text;
+    }
+
     static void Main()
     {
         Engine.AddScene("Level1", BuildLevel);
@@ -33,12 +44,6 @@ static class Program
 
         string line;
         while ((line = Console.ReadLine()) != null)
-        {
-            Text shown = answer;
-            input.text = line;
-            input.onEndEdit.Invoke(input.text);
-            Engine.Frame(1f / 60);
-            Console.WriteLine(shown.text);
-        }
+            Console.WriteLine(Type(line));
     }
 }
