@@ -38,8 +38,8 @@ namespace UnityEngine
         /// <summary>An empty world: no objects, scenes, input, logs or time.</summary>
         public static void Reset()
         {
-            foreach (GameObject o in objects) Kill(o);
-            objects.Clear(); doomed.Clear(); routines.Clear(); scenes.Clear(); contacts.Clear();
+            ClearScene();
+            doomed.Clear(); scenes.Clear();
             down.Clear(); up.Clear(); joysticks.Clear(); Logs.Clear();
             frame = 0; pendingScene = -1; clock = fixedBacklog = 0;
             Time.time = Time.deltaTime = 0;
@@ -146,6 +146,13 @@ namespace UnityEngine
             if (Object.Alive(target)) doomed.Add(target);
         }
 
+        /// <summary>Destroys every object of the scene, with its coroutines and trigger contacts.</summary>
+        static void ClearScene()
+        {
+            foreach (GameObject o in objects) Kill(o);
+            objects.Clear(); routines.Clear(); contacts.Clear();
+        }
+
         static void Kill(GameObject o)
         {
             o.destroyed = true;
@@ -249,8 +256,7 @@ namespace UnityEngine
             {
                 int index = pendingScene;
                 pendingScene = -1;
-                foreach (GameObject o in objects) Kill(o);
-                objects.Clear(); routines.Clear(); contacts.Clear();
+                ClearScene();
                 scenes[index].build();
             }
         }
