@@ -8,6 +8,11 @@ public class Kalash : MonoBehaviour
     public float timeout = 0.5f;
     private float curTimeout;
 
+    void Start()
+    {
+        curTimeout = timeout + 1;
+    }
+
     public void fire()
 
     {
@@ -21,7 +26,5 @@ public class Kalash : MonoBehaviour
             // The bullet spawns without rotation. Only its velocity follows gunPoint's facing.
             newBullet.velocity = gunPoint.forward * bulletSpeed;
         }
-
-        curTimeout = timeout + 1;
     }
 }

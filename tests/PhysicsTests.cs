@@ -153,52 +153,58 @@ public class PhysicsTests : World
 
     Kalash rifle;
 
-    Kalash Rifle<TBullet>() where TBullet : Component
+    Kalash Rifle<TBullet>(float timeout = 0.5f) where TBullet : Component
     {
         var bullet = Box("Bullet", new Vector3(50, 0, 0), new Vector3(0.2f, 0.2f, 0.2f));
         bullet.AddComponent<TBullet>();
         rifle = Add<Kalash>("AK");
+        rifle.timeout = timeout;
         rifle.bullet = bullet.AddComponent<Rigidbody>();
         rifle.gunPoint = Thing("GunPoint").transform;
         rifle.gunPoint.rotation = Quaternion.Euler(0, 0, 0);
+        Steps(1);
         return rifle;
+    }
+
+    void HoldFire(int frames)
+    {
+        for (int i = 0; i < frames; i++) { rifle.fire(); Engine.Frame(1f / 60); }
     }
 
     static bool BulletInFlight() => Physics.Raycast(new Vector3(0, 0, -1), Vector3.forward, out RaycastHit hit, 100)
         && hit.transform.name == "Bullet(Clone)";
 
     [Fact]
-    public void Rifle_fire_arms_first_then_shoots_a_bullet_clone_along_the_gun_point()
+    public void Rifle_held_fire_shoots_a_bullet_clone_at_once_then_one_a_timeout()
     {
         Rifle<pul>();
-        rifle.fire();
-        Engine.Frame(0.02f);
-        Assert.False(BulletInFlight());
-        rifle.fire();
-        Steps(5);
+        HoldFire(24);
         Assert.True(Physics.Raycast(new Vector3(0, 0, -1), Vector3.forward, out RaycastHit hit, 100));
         Assert.Equal("Bullet(Clone)", hit.transform.name);
         Assert.Equal(new Vector3(0, 0, 10), hit.transform.GetComponent<Rigidbody>().velocity);
-        Assert.Equal(1f, hit.transform.position.z, 3);
+        Assert.InRange(hit.transform.position.z, 3.5f, 4.5f);
+        HoldFire(10);
+        Assert.True(Physics.Raycast(new Vector3(0, 0, -1), Vector3.forward, out hit, 100));
+        Assert.InRange(hit.transform.position.z, 0f, 1f);
     }
 
     [Fact]
     public void Bullets_damage_their_targets_and_are_spent_on_any_trigger()
     {
-        Rifle<pul>();
+        Rifle<pul>(0);
         var dummy = Box("Dummy", new Vector3(0, 0, 3), Vector3.one, true);
         dummy.tag = "BOT";
         var aim = dummy.AddComponent<aimm>();
         aim.kill = Thing("Kill");
         aim.walk = Thing("Walk", false);
-        rifle.fire(); rifle.fire();
+        rifle.fire();
         Steps(20);
         Assert.False(aim.kill.active);
         Assert.True(aim.walk.active);
         Assert.False(BulletInFlight());
 
         Engine.Reset();
-        Rifle<pulya>();
+        Rifle<pulya>(0);
         var enemy = Box("Enemy", new Vector3(0, 0, 3), Vector3.one, true);
         enemy.tag = "BOT";
         enemy.AddComponent<NavMeshAgent>();
@@ -209,7 +215,7 @@ public class PhysicsTests : World
         health.smerc = Thing("Smerc", false);
         health.kill = Thing("Kill", false);
         health.walk = Thing("Walk");
-        rifle.fire(); rifle.fire();
+        rifle.fire();
         Steps(20);
         Assert.Equal(1, health.HP);
         Assert.True(health.walk.active);
@@ -220,7 +226,7 @@ public class PhysicsTests : World
         Assert.False(enemy.GetComponent<NavMeshAgent>().enabled || enemy.GetComponent<BoxCollider>().enabled);
 
         Engine.Reset();
-        Rifle<pulyaa>();
+        Rifle<pulyaa>(0);
         var idle = Box("Idle", new Vector3(0, 0, 3), Vector3.one, true);
         idle.tag = "BOT";
         var idleHealth = idle.AddComponent<hpIdle>();
@@ -228,7 +234,7 @@ public class PhysicsTests : World
         idleHealth.smerc = Thing("Smerc", false);
         idleHealth.walk = Thing("Walk");
         var wall = Box("Wall", new Vector3(0, 0, 1.5f), Vector3.one, true);
-        rifle.fire(); rifle.fire();
+        rifle.fire();
         Steps(20);
         Assert.Equal(1, idleHealth.HP);
         Assert.False(BulletInFlight());
