@@ -4,13 +4,26 @@ public class Use_AK : MonoBehaviour
 {
     public GameObject Text_Ak;
     public GameObject Ak;
+    private bool player;
+
+    void OnTriggerEnter(Collider cl)
+    {
+        if (cl.tag == "Player")
+            player = true;
+    }
+
+    void OnTriggerExit(Collider cl)
+    {
+        if (cl.tag == "Player")
+            player = false;
+    }
 
     /// <summary>
     /// Releasing F inside the trigger shows Ak and its label, then removes this pickup.
     /// </summary>
-    void OnTriggerStay(Collider cl) //Включение объектов при наезде на триггер
+    void Update() //Включение объектов при наезде на триггер
     {
-        if (cl.tag == "Player")
+        if (player)
             if (Input.GetKeyUp(KeyCode.F))
             {
                 Text_Ak.active = true;

@@ -6,9 +6,23 @@ public class glockMagaz : MonoBehaviour
     public AudioClip Use;
     public GameObject Ak;
     public glockpatr  glock;
-    void OnTriggerStay(Collider cl)
+    private bool player;
+
+    void OnTriggerEnter(Collider cl)
     {
         if (cl.tag == "Player")
+            player = true;
+    }
+
+    void OnTriggerExit(Collider cl)
+    {
+        if (cl.tag == "Player")
+            player = false;
+    }
+
+    void Update()
+    {
+        if (player)
             if (Input.GetKeyUp(KeyCode.F))
             {
                 glock.magazine += 45;

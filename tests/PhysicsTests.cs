@@ -266,26 +266,40 @@ public class PhysicsTests : World
         Steps(3);
         Assert.False(pickup.Ak.active);
         Engine.Release(KeyCode.F);
-        Steps(1);
+        Engine.Frame(0.01f);
         Assert.True(pickup.Ak.active && pickup.Text_Ak.active);
         Assert.True(pickup == null);
     }
 
-    [Fact]
-    public void Ammo_pickup_adds_45_rounds_and_plays_on_the_rifle()
+    static glockMagaz Ammo(glockpatr glock, GameObject ak)
     {
         var pickup = Box("Ammo", Vector3.zero, new Vector3(2, 2, 2), true).AddComponent<glockMagaz>();
-        pickup.glock = Add<glockpatr>("Glock");
-        pickup.glock.enabled = false;
-        pickup.Ak = Add<AudioSource>("AK").gameObject;
+        pickup.glock = glock;
+        pickup.Ak = ak;
         pickup.Use = Clip("use");
-        Player(Vector3.zero);
         Steps(2);
-        Assert.Equal(120, pickup.glock.magazine);
+        return pickup;
+    }
+
+    [Fact]
+    public void Ammo_pickup_adds_45_rounds_once_a_release_at_any_frame_rate_and_plays_on_the_rifle()
+    {
+        var glock = Add<glockpatr>("Glock");
+        glock.enabled = false;
+        var ak = Add<AudioSource>("AK").gameObject;
+        Player(Vector3.zero);
+        var pickup = Ammo(glock, ak);
+        Assert.Equal(120, glock.magazine);
         Engine.Release(KeyCode.F);
-        Steps(1);
-        Assert.Equal(165, pickup.glock.magazine);
-        Assert.Equal("use", pickup.Ak.GetComponent<AudioSource>().played.Single().name);
+        Engine.Frame(0.04f);
+        Assert.Equal(165, glock.magazine);
+        Assert.Equal("use", ak.GetComponent<AudioSource>().played.Single().name);
+        Assert.True(pickup == null);
+
+        pickup = Ammo(glock, ak);
+        Engine.Release(KeyCode.F);
+        Engine.Frame(0.01f);
+        Assert.Equal(210, glock.magazine);
         Assert.True(pickup == null);
     }
 
