@@ -22,7 +22,7 @@ public class Kalash : MonoBehaviour
         {
             curTimeout = 0;
 
-            Rigidbody newBullet = Instantiate(bullet, gunPoint.position, Quaternion.identity) as Rigidbody;
+            Rigidbody newBullet = Instantiate(bullet, gunPoint.position, Quaternion.identity);
             // The bullet spawns without rotation. Only its velocity follows gunPoint's facing.
             newBullet.velocity = gunPoint.forward * bulletSpeed;
         }
