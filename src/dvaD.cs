@@ -56,9 +56,7 @@ public class dvaD : MonoBehaviour
 
             // Lerp factor damping*deltaTime: at 60 fps with damping 1.5 the camera closes 2.5% of
             // the gap each frame. Z is kept.
-            Vector3 currentPosition = Vector3.Lerp(transform.position, target, damping * Time.deltaTime);
-
-            transform.position = currentPosition;
+            transform.position = Vector3.Lerp(transform.position, target, damping * Time.deltaTime);
         }
     }
 }
