@@ -14,7 +14,7 @@ public class ExampleClass : MonoBehaviour
     {
         CharacterController controller = GetComponent<CharacterController>();
 
-        var xzInput = TouchControlsKit.TCKInput.GetAxis("Joystick", TouchControlsKit.EAxisType.Horizontal);
+        var xInput = TouchControlsKit.TCKInput.GetAxis("Joystick", TouchControlsKit.EAxisType.Horizontal);
         var zInput = TouchControlsKit.TCKInput.GetAxis("Joystick", TouchControlsKit.EAxisType.Vertical);
 
 
@@ -25,7 +25,7 @@ public class ExampleClass : MonoBehaviour
 
 
 
-            moveDirection = new Vector3(xzInput, 0.0f, zInput);
+            moveDirection = new Vector3(xInput, 0.0f, zInput);
             moveDirection = transform.TransformDirection(moveDirection);
             moveDirection *= speed;
             // pov allows one jump per press. naz sets but, and otp both releases it and re-arms
