@@ -188,8 +188,8 @@ public class Awp : MonoBehaviour
 
         else
         {
-        Vector3 block = new Vector3(Random.Range(-0.15f, 0.15f), Random.Range(-0.15f, 0.15f), 0);
-        if (Physics.Raycast(camera.transform.position, camera.transform.forward + block, out hit, distance))
+        Vector3 spread = new Vector3(Random.Range(-0.15f, 0.15f), Random.Range(-0.15f, 0.15f), 0);
+        if (Physics.Raycast(camera.transform.position, camera.transform.forward + spread, out hit, distance))
         {
             Debug.DrawRay(camera.transform.position, transform.forward, Color.white, 5, true);
             {
