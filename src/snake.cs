@@ -3,7 +3,7 @@ using UnityEngine;
 public class snake : MonoBehaviour
 {
     private Vector3 startPos;
-    private float distation;
+    private float distance;
     Vector3 rotation = Vector3.zero;
     public float amount = 1;
     public float speed = 1;
@@ -17,11 +17,11 @@ public class snake : MonoBehaviour
     {
         // Sums the distance travelled, so the sway advances with movement rather than time.
         // Standing still freezes the tilt.
-        distation += (transform.position - startPos).magnitude;
+        distance += (transform.position - startPos).magnitude;
         startPos = transform.position;
 
         // amount is the peak Z angle in degrees.
-        rotation.z = Mathf.Sin(distation * speed) * amount;
+        rotation.z = Mathf.Sin(distance * speed) * amount;
         transform.localEulerAngles = rotation;
     }
 }
