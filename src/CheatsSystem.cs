@@ -57,7 +57,7 @@ public class CheatsSystem : MonoBehaviour
 			return;
 		}
 
-		FinalMethod(result, code);
+		Execute(result, code);
 	}
 	private bool IsCheck(string value)
 	{
@@ -85,7 +85,7 @@ public class CheatsSystem : MonoBehaviour
 		else
 			return -1;
 	}
-	private void FinalMethod(string cheat, CheatsSystemEnum type)
+	private void Execute(string cheat, CheatsSystemEnum type)
 	{
 		switch(type)
 		{

@@ -1,5 +1,5 @@
 /// <summary>
-/// The commands that CheatsSystem.FinalMethod switches on, one per key of its keys array.
+/// The commands that CheatsSystem.Execute switches on, one per key of its keys array.
 /// </summary>
 public enum CheatsSystemEnum
 {
