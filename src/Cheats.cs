@@ -36,25 +36,25 @@ public class Cheats : MonoBehaviour {
         {
             // Split never returns zero items. Empty input gives key "" and ends in Error(). Double
             // spaces add empty items that count toward the limit.
-            string[] _text = inputField.text.Split(' ');
+            string[] words = inputField.text.Split(' ');
             // Accepts at most "key value", such as "map Level1". Three or more words are rejected.
-            if (_text.Length > 2)
+            if (words.Length > 2)
             {
                 Error();
                 return;
             }
-            if(_text.Length == 0)
+            if(words.Length == 0)
             {
                 return;
             }
-            if(_text.Length == 2)
+            if(words.Length == 2)
             {
-                key = _text[0];
-                value = _text[1];
+                key = words[0];
+                value = words[1];
             }
             else
             {
-                key = _text[0];
+                key = words[0];
                 value = string.Empty;
             }
             GetCheat();
